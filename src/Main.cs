@@ -11,7 +11,7 @@ namespace AlbeLia
         /// Suffix that ofd_FileOk requires of the chosen file name. The name is lowercased before
         /// the test, so this value must stay lowercase.
         /// </summary>
-        String checkStr = @"\iccard.mdb";
+        String checkStr = Path.DirectorySeparatorChar + "iccard.mdb";
 
         public Main()
         {
@@ -220,7 +220,7 @@ namespace AlbeLia
                 // Switches ofd to the live-database settings for the second pick, which also
                 // leaves them in place for the next export.
                 ofd.FileName = "iCCard.mdb";
-                checkStr = @"\iccard.mdb";
+                checkStr = Path.DirectorySeparatorChar + "iccard.mdb";
                 ofd.InitialDirectory = @"C:\iCCard";
                 ofd.Filter = "Ralriro Database(iCCard.mdb)|iCCard.mdb";
                 ofd.Title = "Selecteer de database waar u de backup naar wilt importeren";
@@ -240,7 +240,7 @@ namespace AlbeLia
                 ofd.FileName = "iCCard.mdb";
                 ofd.Title = "Selecteer de database waar u een backup van wilt maken";
                 ofd.InitialDirectory = @"C:\iCCard";
-                checkStr = @"\iccard.mdb";
+                checkStr = Path.DirectorySeparatorChar + "iccard.mdb";
                 DialogResult res = ofd.ShowDialog();
                 if (res == DialogResult.Cancel)
                 {

@@ -86,5 +86,88 @@ namespace AlbeLia.Tests
             }));
             Assert.True(okButton);
         }
+
+        [Fact]
+        public void ExportCopiesTheLiveDatabaseToTodaysBackup()
+        {
+            List<String> titles = Run("Exporteren", Click("Exporteren"), Pick(live, "Open"), Click("OK"));
+            Assert.Equal(new[] { "Exporteren", PickLive, "Success" }, titles);
+            Assert.Equal("live", File.ReadAllText(backup));
+        }
+
+        [Fact]
+        public void ExportRefusesAFileNotNamedICCardAndKeepsTheDialogOpen()
+        {
+            String copy = Path.Combine(folder, "copy_iCCard.mdb");
+            File.WriteAllText(copy, "copy");
+            List<String> titles = Run("Exporteren", Click("Exporteren"), Pick(copy, "Open"), Click("OK"), Click("Cancel"));
+            Assert.Equal(new[] { "Exporteren", PickLive, "Ongeldig bestand", PickLive }, titles);
+            Assert.False(File.Exists(backup));
+        }
+
+        [Fact]
+        public void ExportOverwritesTodaysReadOnlyBackupOnYes()
+        {
+            File.WriteAllText(backup, "old");
+            File.SetAttributes(backup, FileAttributes.ReadOnly);
+            List<String> titles = Run("Exporteren", Click("Exporteren"), Pick(live, "Open"), Click("Yes"), Click("OK"));
+            Assert.Equal(new[] { "Exporteren", PickLive, "Bestand bestaat al", "Success" }, titles);
+            Assert.Equal("live", File.ReadAllText(backup));
+        }
+
+        [Fact]
+        public void ExportOnNoSavesToAnotherFileButNeverOntoTheLiveDatabase()
+        {
+            File.WriteAllText(backup, "old");
+            String other = Path.Combine(folder, "other.mdb");
+            List<String> titles = Run("Exporteren", Click("Exporteren"), Pick(live, "Open"), Click("No"), Pick(other, "Save"), Click("OK"));
+            Assert.Equal(new[] { "Exporteren", PickLive, "Bestand bestaat al", "Save As", "Success" }, titles);
+            Assert.Equal("live", File.ReadAllText(other));
+
+            File.WriteAllText(live, "new");
+            titles = Run("Exporteren", Click("Exporteren"), Pick(live, "Open"), Click("No"), Pick(live, "Save"), Click("OK"), Click("OK"));
+            // Mono's save dialog asks first whether to overwrite the existing file.
+            Assert.Equal(new[] { "Exporteren", PickLive, "Bestand bestaat al", "Save As", "Save", "Uitvoer fout" }, titles);
+            Assert.Equal("new", File.ReadAllText(live));
+            Assert.Equal("old", File.ReadAllText(backup));
+        }
+
+        [Fact]
+        public void ImportCopiesTheBackupOverTheReadOnlyLiveDatabaseOnlyOnYes()
+        {
+            File.WriteAllText(backup, "backup");
+            File.SetAttributes(live, FileAttributes.ReadOnly);
+            List<String> titles = Run("Importeren", Click("Importeren"), Pick(backup, "Open"), Pick(live, "Open"), Click("No"));
+            Assert.Equal(new[] { "Importeren", PickBackup, PickTarget, "Info" }, titles);
+            Assert.Equal("live", File.ReadAllText(live));
+
+            titles = Run("Importeren", Click("Importeren"), Pick(backup, "Open"), Pick(live, "Open"), Click("Yes"), Click("OK"));
+            Assert.Equal(new[] { "Importeren", PickBackup, PickTarget, "Info", "Success" }, titles);
+            Assert.Equal("backup", File.ReadAllText(live));
+        }
+
+        [Fact]
+        public void FailedCopiesShowSchrijfFout()
+        {
+            // The live database disappears while the export asks whether to overwrite.
+            File.WriteAllText(backup, "old");
+            List<String> titles = Run("Exporteren", Click("Exporteren"), Pick(live, "Open"), f =>
+            {
+                File.Move(live, live + ".away");
+                Click("Yes")(f);
+            }, Click("OK"));
+            Assert.Equal(new[] { "Exporteren", PickLive, "Bestand bestaat al", "Schrijf fout" }, titles);
+            Assert.Equal("old", File.ReadAllText(backup));
+            File.Move(live + ".away", live);
+
+            // The live database disappears while the import asks for confirmation.
+            titles = Run("Importeren", Click("Importeren"), Pick(backup, "Open"), Pick(live, "Open"), f =>
+            {
+                File.Delete(live);
+                Click("Yes")(f);
+            }, Click("OK"));
+            Assert.Equal(new[] { "Importeren", PickBackup, PickTarget, "Info", "Schrijf fout" }, titles);
+            Assert.False(File.Exists(live));
+        }
     }
 }
