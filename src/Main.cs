@@ -35,9 +35,18 @@ namespace AlbeLia
             Process[] procsss = Process.GetProcesses();
             foreach (Process p in procsss)
             {
-                
-                if (p.ProcessName.Equals("iCCard-MjV9", StringComparison.CurrentCultureIgnoreCase)
-                    || p.ProcessName.Equals("MSACCESS", StringComparison.CurrentCultureIgnoreCase))
+                String name;
+                try
+                {
+                    name = p.ProcessName;
+                }
+                catch (InvalidOperationException)
+                {
+                    // The process ended after the list was taken (Mono reads the name live).
+                    continue;
+                }
+                if (name.Equals("iCCard-MjV9", StringComparison.CurrentCultureIgnoreCase)
+                    || name.Equals("MSACCESS", StringComparison.CurrentCultureIgnoreCase))
                 {
                     MessageBox.Show("Let op, voordat u verdergaat moeten de software en de database volledig gesloten zijn, als dit niet gebeurt dan kan de data corrupt worden of zelfs helemaal verdwijnen.\r\n Klik op Ok om verder te gaan.", "Let op!", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     

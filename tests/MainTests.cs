@@ -88,6 +88,32 @@ namespace AlbeLia.Tests
         }
 
         [Fact]
+        public void CloseWarningShowsOncePerRunningDatabaseProgramEvenWhenAnotherProcessEnds()
+        {
+            String standIn = Path.Combine(folder, "iCCard-MjV9");
+            File.Copy("/bin/sleep", standIn);
+            using (Process database = Process.Start(standIn, "60"))
+            using (Process other = Process.Start("/bin/sleep", "60"))
+            {
+                try
+                {
+                    List<String> titles = Run("Exporteren", f =>
+                    {
+                        // Ends a process that was listed with the database program.
+                        other.Kill();
+                        other.WaitForExit();
+                        Click("OK")(f);
+                    }, Click("Annuleren"));
+                    Assert.Equal(new[] { "Let op!", "Exporteren" }, titles);
+                }
+                finally
+                {
+                    database.Kill();
+                }
+            }
+        }
+
+        [Fact]
         public void ExportCopiesTheLiveDatabaseToTodaysBackup()
         {
             List<String> titles = Run("Exporteren", Click("Exporteren"), Pick(live, "Open"), Click("OK"));
