@@ -97,9 +97,10 @@ namespace AlbeLia
 
         private void exportSystem(String exportPath)
         {
-            // Relative to the current directory. The short date follows the current culture and
-            // drops the time, so a second export on the same day hits the overwrite prompt below.
-            String filenameTobe = @"./" + DateTime.Now.Date.ToShortDateString() + " - System Backup.mdb";
+            // Relative to the current directory. The short date follows the current culture, with
+            // any slash made a dash so it stays one file name, and drops the time, so a second
+            // export on the same day hits the overwrite prompt below.
+            String filenameTobe = @"./" + DateTime.Now.Date.ToShortDateString().Replace('/', '-') + " - System Backup.mdb";
             if (File.Exists(filenameTobe))
             {
                 DialogResult res = MessageBox.Show("Het bestand: '" + filenameTobe + "' bestaat al. Wilt u het overschrijven?", "Bestand bestaat al", MessageBoxButtons.YesNo, MessageBoxIcon.Information);
@@ -168,6 +169,7 @@ namespace AlbeLia
                         fileSave.Dispose();
                         return;
                     }
+                    fileSave.Dispose();
                 }
             }
             else

@@ -19,7 +19,12 @@ namespace AlbeLia.Tests
         public static List<String> Run(String button, params Action<Form>[] answers)
         {
             // The program's users run it in Dutch; the backup's name follows that culture.
-            Thread.CurrentThread.CurrentCulture = new CultureInfo("nl-NL");
+            return Run(new CultureInfo("nl-NL"), button, answers);
+        }
+
+        public static List<String> Run(CultureInfo culture, String button, params Action<Form>[] answers)
+        {
+            Thread.CurrentThread.CurrentCulture = culture;
             // Mono's file dialog opens in the folder where it was last closed, kept in
             // ~/.mono/mwf_config, which an earlier test may have deleted. A new machine opens it in
             // the current folder; so does every flow here.

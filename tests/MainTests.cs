@@ -119,6 +119,11 @@ namespace AlbeLia.Tests
             List<String> titles = Run("Exporteren", Click("Exporteren"), Pick(live, "Open"), Click("OK"));
             Assert.Equal(new[] { "Exporteren", PickLive, "Success" }, titles);
             Assert.Equal("live", File.ReadAllText(backup));
+
+            // On a machine whose short date uses slashes, the backup's name holds dashes instead.
+            titles = Run(new CultureInfo("en-US"), "Exporteren", Click("Exporteren"), Pick(live, "Open"), Click("OK"));
+            Assert.Equal(new[] { "Exporteren", PickLive, "Success" }, titles);
+            Assert.Equal("live", File.ReadAllText(Path.Combine(folder, DateTime.Today.ToString("M-d-yyyy", CultureInfo.InvariantCulture) + " - System Backup.mdb")));
         }
 
         [Fact]
