@@ -32,8 +32,8 @@ namespace AlbeLia
         /// </summary>
         private void displayCloseWarning()
         {
-            Process[] procsss = Process.GetProcesses();
-            foreach (Process p in procsss)
+            Process[] processes = Process.GetProcesses();
+            foreach (Process p in processes)
             {
                 String name;
                 try
