@@ -192,8 +192,8 @@ namespace AlbeLia
 
         private void exportimport(int decision, bool isImport)
         {
-            String drive = "";
-            String base_path = "";
+            String livePath = "";
+            String backupPath = "";
             // decision = 0, users only
             // decision = 1, full system
             // decision = 2, dialog cancelled
@@ -224,9 +224,7 @@ namespace AlbeLia
                 {
                     return;
                 }
-                // base_path holds the backup source, and drive the live database that will be
-                // overwritten.
-                base_path = ofd.FileName;
+                backupPath = ofd.FileName;
 
                 // Switches ofd to the live-database settings for the second pick, which also
                 // leaves them in place for the next export.
@@ -241,7 +239,7 @@ namespace AlbeLia
                     return;
                 }
 
-                drive = ofd.FileName;
+                livePath = ofd.FileName;
             }
             else
             {
@@ -257,7 +255,7 @@ namespace AlbeLia
                 {
                     return;
                 }
-                drive = ofd.FileName;
+                livePath = ofd.FileName;
                 
             }
 
@@ -267,12 +265,12 @@ namespace AlbeLia
                     {
                         if (isImport)
                         {
-                            importUsers(base_path, drive);
+                            importUsers(backupPath, livePath);
 
                         }
                         else
                         {
-                            exportUsers(drive);
+                            exportUsers(livePath);
                         }
                         break;
                     }
@@ -280,11 +278,11 @@ namespace AlbeLia
                     {
                         if (isImport)
                         {
-                            importSystem(base_path, drive);
+                            importSystem(backupPath, livePath);
                         }
                         else
                         {
-                            exportSystem(drive);
+                            exportSystem(livePath);
                         }
                         break;
                     }
